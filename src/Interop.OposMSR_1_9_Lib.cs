@@ -121,6 +121,15 @@ namespace OposMSR_1_9_Lib
         [DispId(0x2f), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int UpdateFirmware([MarshalAs(UnmanagedType.BStr), In] string FirmwareFileName);
 
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IOPOSMSREvents_DataEventEventHandler DataEvent;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IOPOSMSREvents_ErrorEventEventHandler ErrorEvent;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IOPOSMSREvents_StatusUpdateEventEventHandler StatusUpdateEvent;
+
         /// <summary>
         /// From here on the members are explicit implementations for IOPOSMSR14. They carry no
         /// DispId, so they are reached through that interface's own vtable. Their signatures must
