@@ -335,7 +335,6 @@ namespace OposMSR_1_9_Lib
 		event _IOPOSMSREvents_StatusUpdateEventEventHandler StatusUpdateEvent;
 	}
 
-
 	/// <summary>
 	/// The delegate signatures must match the interface methods exactly for event binding to
 	/// succeed.
