@@ -20,7 +20,7 @@ namespace OposMSR_1_9_Lib
 	/// </summary>
 	[ComImport()]
 	[Guid("CCB90123-B81E-11D2-AB74-0040054C3719")]
-	[TypeLibType((short)0x1000)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface _IOPOSMSREvents
 	{
@@ -49,7 +49,7 @@ namespace OposMSR_1_9_Lib
 				ref int pData,
 
 				[In]
-				[Out, MarshalAs( (short) UnmanagedType.BStr)]
+				[Out, MarshalAs(UnmanagedType.BStr)]
 				ref string pString);
 
 		/// <summary>
@@ -86,12 +86,12 @@ namespace OposMSR_1_9_Lib
 	[ComImport, Guid("9ED12609-1507-4085-BF32-497B9CBCE786"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	public interface IOPOSMSR
 	{
-		[TypeLibFunc((short) 0x40), DispId(1)] void SOData([In] int Status);
-		[TypeLibFunc((short) 0x40), DispId(2)] void SODirectIO([In] int EventNumber, [In, Out] ref int pData, [MarshalAs(UnmanagedType.BStr), In, Out] ref string pString);
-		[TypeLibFunc((short) 0x40), DispId(3)] void SOError([In] int ResultCode, [In] int ResultCodeExtended, [In] int ErrorLocus, [In, Out] ref int pErrorResponse);
-		[TypeLibFunc((short) 0x40), DispId(4)] void SOOutputCompleteDummy([In] int OutputID);
-		[TypeLibFunc((short) 0x40), DispId(5)] void SOStatusUpdate([In] int Data);
-		[TypeLibFunc((short) 0x40), DispId(9)] int SOProcessID();
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(1)] void SOData([In] int Status);
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(2)] void SODirectIO([In] int EventNumber, [In, Out] ref int pData, [MarshalAs(UnmanagedType.BStr), In, Out] ref string pString);
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(3)] void SOError([In] int ResultCode, [In] int ResultCodeExtended, [In] int ErrorLocus, [In, Out] ref int pErrorResponse);
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(4)] void SOOutputCompleteDummy([In] int OutputID);
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(5)] void SOStatusUpdate([In] int Data);
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(9)] int SOProcessID();
 		[DispId(0x1f)] int CheckHealth([In] int Level);
 		[DispId(0x20)] int ClaimDevice([In] int Timeout);
 		[DispId(0x21)] int ClearInput();
@@ -109,12 +109,12 @@ namespace OposMSR_1_9_Lib
 	[ComImport, Guid("CB4CD53C-34E6-477B-AC32-2101062D66AC"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	public interface IOPOSMSR14
 	{
-		[TypeLibFunc((short) 0x40), DispId(1)] void SOData([In] int Status);
-		[TypeLibFunc((short) 0x40), DispId(2)] void SODirectIO([In] int EventNumber, [In, Out] ref int pData, [In, MarshalAs(UnmanagedType.BStr), Out] ref string pString);
-		[TypeLibFunc((short) 0x40), DispId(3)] void SOError([In] int ResultCode, [In] int ResultCodeExtended, [In] int ErrorLocus, [In, Out] ref int pErrorResponse);
-		[TypeLibFunc((short) 0x40), DispId(4)] void SOOutputCompleteDummy([In] int OutputID);
-		[TypeLibFunc((short) 0x40), DispId(5)] void SOStatusUpdate([In] int Data);
-		[TypeLibFunc((short) 0x40), DispId(9)] int SOProcessID();
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(1)] void SOData([In] int Status);
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(2)] void SODirectIO([In] int EventNumber, [In, Out] ref int pData, [In, MarshalAs(UnmanagedType.BStr), Out] ref string pString);
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(3)] void SOError([In] int ResultCode, [In] int ResultCodeExtended, [In] int ErrorLocus, [In, Out] ref int pErrorResponse);
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(4)] void SOOutputCompleteDummy([In] int OutputID);
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(5)] void SOStatusUpdate([In] int Data);
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(9)] int SOProcessID();
 		int OpenResult { get; }
 		string CheckHealthText { [return: MarshalAs(UnmanagedType.BStr)] get; }
 		bool Claimed { get; }
@@ -181,12 +181,12 @@ namespace OposMSR_1_9_Lib
 	[ComImport, Guid("94A65BE8-BDE7-403A-92C2-B938E2B264B1"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	public interface IOPOSMSR15
 	{
-		[TypeLibFunc((short) 0x40), DispId(1)] void SOData([In] int Status);
-		[TypeLibFunc((short) 0x40), DispId(2)] void SODirectIO([In] int EventNumber, [In, Out] ref int pData, [MarshalAs(UnmanagedType.BStr), In, Out] ref string pString);
-		[TypeLibFunc((short) 0x40), DispId(3)] void SOError([In] int ResultCode, [In] int ResultCodeExtended, [In] int ErrorLocus, [In, Out] ref int pErrorResponse);
-		[TypeLibFunc((short) 0x40), DispId(4)] void SOOutputCompleteDummy([In] int OutputID);
-		[TypeLibFunc((short) 0x40), DispId(5)] void SOStatusUpdate([In] int Data);
-		[TypeLibFunc((short) 0x40), DispId(9)] int SOProcessID();
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(1)] void SOData([In] int Status);
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(2)] void SODirectIO([In] int EventNumber, [In, Out] ref int pData, [MarshalAs(UnmanagedType.BStr), In, Out] ref string pString);
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(3)] void SOError([In] int ResultCode, [In] int ResultCodeExtended, [In] int ErrorLocus, [In, Out] ref int pErrorResponse);
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(4)] void SOOutputCompleteDummy([In] int OutputID);
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(5)] void SOStatusUpdate([In] int Data);
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(9)] int SOProcessID();
 		int OpenResult { get; }
 		string CheckHealthText { [return: MarshalAs(UnmanagedType.BStr)] get; }
 		bool Claimed { get; }
@@ -253,12 +253,12 @@ namespace OposMSR_1_9_Lib
 	[ComImport, Guid("5CFB87E7-889D-4459-96DC-2DAD0E706AAC"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	public interface IOPOSMSR18
 	{
-		[TypeLibFunc((short) 0x40), DispId(1)] void SOData([In] int Status);
-		[TypeLibFunc((short) 0x40), DispId(2)] void SODirectIO([In] int EventNumber, [In, Out] ref int pData, [MarshalAs(UnmanagedType.BStr), In, Out] ref string pString);
-		[TypeLibFunc((short) 0x40), DispId(3)] void SOError([In] int ResultCode, [In] int ResultCodeExtended, [In] int ErrorLocus, [In, Out] ref int pErrorResponse);
-		[TypeLibFunc((short) 0x40), DispId(4)] void SOOutputCompleteDummy([In] int OutputID);
-		[TypeLibFunc((short) 0x40), DispId(5)] void SOStatusUpdate([In] int Data);
-		[TypeLibFunc((short) 0x40), DispId(9)] int SOProcessID();
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(1)] void SOData([In] int Status);
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(2)] void SODirectIO([In] int EventNumber, [In, Out] ref int pData, [MarshalAs(UnmanagedType.BStr), In, Out] ref string pString);
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(3)] void SOError([In] int ResultCode, [In] int ResultCodeExtended, [In] int ErrorLocus, [In, Out] ref int pErrorResponse);
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(4)] void SOOutputCompleteDummy([In] int OutputID);
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(5)] void SOStatusUpdate([In] int Data);
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(9)] int SOProcessID();
 		int OpenResult { get; }
 		string CheckHealthText { [return: MarshalAs(UnmanagedType.BStr)] get; }
 		bool Claimed { get; }

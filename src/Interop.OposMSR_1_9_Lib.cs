@@ -17,12 +17,12 @@ namespace OposMSR_1_9_Lib
     public class OPOSMSRClass : IOPOSMSR, OPOSMSR, _IOPOSMSREvents_Event, IOPOSMSR14, IOPOSMSR15, IOPOSMSR18
     {
         /// <summary>
-        /// TypeLibFunc 0x40 is the hidden flag, so type library browsers leave these SO members
+        /// FHidden marks these SO members hidden, so type library browsers leave them
         /// out. InternalCall with extern means the runtime forwards the call to the COM object, so
         /// there is no managed body to change. The DispId must match the dispatch ID in the type
         /// library, or late-bound callers reach the wrong member.
         /// </summary>
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
         public virtual extern void SOData([In] int Status);
 
         /// <summary>
@@ -30,26 +30,26 @@ namespace OposMSR_1_9_Lib
         /// The string crosses as a BSTR, which means a changed value comes back as a new managed
         /// string, not as an edit of the one passed in.
         /// </summary>
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall), DispId(2)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall), DispId(2)]
         public virtual extern void SODirectIO([In] int EventNumber, [In, Out] ref int pData, [MarshalAs(UnmanagedType.BStr), In, Out] ref string pString);
 
         /// <summary>
         /// pErrorResponse is in and out, so the value the caller supplies can be replaced before
         /// the call returns.
         /// </summary>
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
         public virtual extern void SOError([In] int ResultCode, [In] int ResultCodeExtended, [In] int ErrorLocus, [In, Out] ref int pErrorResponse);
 
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
         public virtual extern void SOOutputCompleteDummy([In] int OutputID);
 
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall), DispId(5)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall), DispId(5)]
         public virtual extern void SOStatusUpdate([In] int Data);
 
         /// <summary>
         /// This is the only SO member here that returns a value instead of void.
         /// </summary>
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall), DispId(9)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall), DispId(9)]
         public virtual extern int SOProcessID();
 
         /// <summary>
@@ -135,22 +135,22 @@ namespace OposMSR_1_9_Lib
         /// DispId, so they are reached through that interface's own vtable. Their signatures must
         /// match the interface declaration exactly, or the class will not compile.
         /// </summary>
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         extern void IOPOSMSR14.SOData([In] int Status);
 
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         extern void IOPOSMSR14.SODirectIO([In] int EventNumber, [In, Out] ref int pData, [In, MarshalAs(UnmanagedType.BStr), Out] ref string pString);
 
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         extern void IOPOSMSR14.SOError([In] int ResultCode, [In] int ResultCodeExtended, [In] int ErrorLocus, [In, Out] ref int pErrorResponse);
 
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         extern void IOPOSMSR14.SOOutputCompleteDummy([In] int OutputID);
 
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         extern void IOPOSMSR14.SOStatusUpdate([In] int Data);
 
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         extern int IOPOSMSR14.SOProcessID();
 
         /// <summary>
@@ -600,22 +600,22 @@ namespace OposMSR_1_9_Lib
         /// set because each interface needs its own implementation slot. A change to a signature
         /// must be repeated in every version's block.
         /// </summary>
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         extern void IOPOSMSR15.SOData([In] int Status);
 
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         extern void IOPOSMSR15.SODirectIO([In] int EventNumber, [In, Out] ref int pData, [MarshalAs(UnmanagedType.BStr), In, Out] ref string pString);
 
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         extern void IOPOSMSR15.SOError([In] int ResultCode, [In] int ResultCodeExtended, [In] int ErrorLocus, [In, Out] ref int pErrorResponse);
 
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         extern void IOPOSMSR15.SOOutputCompleteDummy([In] int OutputID);
 
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         extern void IOPOSMSR15.SOStatusUpdate([In] int Data);
 
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         extern int IOPOSMSR15.SOProcessID();
 
         /// <summary>
@@ -1016,22 +1016,22 @@ namespace OposMSR_1_9_Lib
         /// the class. Its member set is the same as the earlier versions', so an edit to a shared
         /// member has to be made in all three explicit blocks and in the public members.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         extern void IOPOSMSR18.SOData([In] int Status);
 
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         extern void IOPOSMSR18.SODirectIO([In] int EventNumber, [In, Out] ref int pData, [MarshalAs(UnmanagedType.BStr), In, Out] ref string pString);
 
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         extern void IOPOSMSR18.SOError([In] int ResultCode, [In] int ResultCodeExtended, [In] int ErrorLocus, [In, Out] ref int pErrorResponse);
 
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         extern void IOPOSMSR18.SOOutputCompleteDummy([In] int OutputID);
 
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         extern void IOPOSMSR18.SOStatusUpdate([In] int Data);
 
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         extern int IOPOSMSR18.SOProcessID();
 
         /// <summary>
