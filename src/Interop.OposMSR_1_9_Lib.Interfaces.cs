@@ -2,9 +2,9 @@ namespace OposMSR_1_9_Lib
 {
 	using System.Runtime.InteropServices;
 	using System.Runtime.CompilerServices;
-  	using System;
-  	
-  	/// <summary>
+	using System;
+
+	/// <summary>
 	/// COM Event Interface
 	///	--------------------------------------------------------
 	/// Name: _IOPOSMSREvents
@@ -362,6 +362,6 @@ namespace OposMSR_1_9_Lib
 	[ComVisible(false)]
 	public delegate void _IOPOSMSREvents_StatusUpdateEventEventHandler(
 				[In]
-				int Data);	
+				int Data);
 
 }
